@@ -10,6 +10,6 @@ public partial class TextureRequestQueue
         public bool IsLinear { get; set; }
         public uint? MaxSize { get; set; }
         public bool IsCompleted { get; set; }
-        public LoadTask<NPOKKIMLPEB.ResourceHandle> PendingLoad { get; set; } = null!;
+        public LoadTask<NPOKKIMLPEB.ResourceHandle> PendingLoad { get; set; } = new();
     }
 }

@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.IO;
+using System.Threading.Tasks;
 using RecNet;
 using Unity.Collections;
 using UnityEngine;
@@ -57,5 +60,36 @@ public partial class TextureRequestQueue : ITextureSource, IDisposable
         // A new coroutine starts only when none is running, so one loop drains the queue.
         // RpBehaviour.Instance must exist to host it.
         if (!IsProcessing) RpBehaviour.Instance.StartCoroutine(ProcessQueue());
+    }
+
+    /// <summary>
+    /// Loads one request at a time, in order; a failure ends its request alone.
+    /// </summary>
+    private IEnumerator ProcessQueue()
+    {
+        EJGJOFIGPBO.I.IsQueueProcessing = true;
+        provider = Provider;
+        while (pendingRequests.TryDequeue(out LoadRequest? request))
+        {
+            Task load = Load(request);
+            while (!load.IsCompleted) yield return null;
+        }
+        EJGJOFIGPBO.I.IsQueueProcessing = false;
+    }
+
+    private async Task Load(LoadRequest request)
+    {
+        try
+        {
+            buffer = new NativeArray<byte>(File.ReadAllBytes(request.FilePath), Allocator.Persistent);
+            Texture2D texture = await provider.LoadTexture(buffer, request.IsLinear).Task;
+            if (texture.width > request.MaxSize || texture.height > request.MaxSize)
+                throw new InvalidOperationException($"Larger than {request.MaxSize}");
+            request.PendingLoad.SetResult(new(texture, buffer));
+        }
+        catch (Exception e)
+        {
+            request.PendingLoad.SetException(e);
+        }
     }
 }

@@ -1,0 +1,5 @@
+namespace RecNet;
+
+public struct LoadOptions
+{
+}
