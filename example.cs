@@ -10,8 +10,7 @@ for (int i = 0; i < args.Length; i++)
     try
     {
         Texture2D texture = results[i].Result;
-        string texel = string.Join(" ", texture.GetRawTextureData()[..4]);
-        Console.WriteLine($"{args[i]}: {texture.width}x{texture.height}, first texel {texel}");
+        Console.WriteLine($"{args[i]}: {texture.width}x{texture.height}, first texel {string.Join(" ", texture.GetRawTextureData()[..4])}");
     }
     catch (AggregateException e)
     {

@@ -8,9 +8,6 @@ public abstract class TextureOperationBase<TTask, TResult> : TextureFetchResult<
 
     public override TResult Result => ConvertResult(task);
 
-    /// <summary>
-    /// OnCompleted runs once task has ended.
-    /// </summary>
     protected void Start(TTask task) => (this.task = task).ContinueWith(_ => OnCompleted());
 
     protected abstract TResult ConvertResult(TTask task);
