@@ -44,7 +44,7 @@ public static class TextureArrayUtility
         for (; j < texture.mipmapCount; j++)
         {
             Graphics.CopyTexture(texture, 0, j - alreadyGeneratedMips, array, slice, j);
-            if (j >= array.mipmapCount || texture.width != array.width || texture.height != array.height) continue;
+            if (j >= array.mipmapCount || texture.width == array.width && texture.height == array.height) continue;
             Graphics.CopyTexture(texture, 0, j - alreadyGeneratedMips, array, slice, j + 1);
             alreadyGeneratedMips++;
             j++;
