@@ -15,7 +15,7 @@ public static class TextureArrayUtility
         bool updateMipmaps
     )
     {
-        Texture2DArray texture2DArray = new(
+        Texture2DArray textureArray = new(
             (int)size!.Value.x,
             (int)size!.Value.y,
             textures.Count,
@@ -27,11 +27,11 @@ public static class TextureArrayUtility
             filterMode = FilterMode.Trilinear,
             wrapMode = TextureWrapMode.Repeat
         };
-        for (int j = 0; j < textures.Count; j++) CopyToSlice(textures[j], texture2DArray, j);
+        for (int j = 0; j < textures.Count; j++) CopyToSlice(textures[j], textureArray, j);
         // Makes the array unreadable on the CPU, so it cannot be read or written again there after
         // this call.
-        texture2DArray.Apply(updateMipmaps, makeNoLongerReadable: true);
-        return texture2DArray;
+        textureArray.Apply(updateMipmaps, makeNoLongerReadable: true);
+        return textureArray;
     }
 
     private static void CopyToSlice(Texture2D texture, Texture2DArray array, int slice)
