@@ -17,7 +17,7 @@ public static class TextureArrayUtility
     {
         Texture2DArray textureArray = new(
             (int)size!.Value.x,
-            (int)size!.Value.y,
+            (int)size.Value.y,
             textures.Count,
             format,
             mipChain: true
@@ -39,9 +39,8 @@ public static class TextureArrayUtility
         // These settings change the caller's source texture too.
         texture.filterMode = FilterMode.Trilinear;
         texture.wrapMode = TextureWrapMode.Repeat;
-        int j = 0;
         int alreadyGeneratedMips = 0;
-        for (; j < texture.mipmapCount; j++)
+        for (int j = 0; j < texture.mipmapCount; j++)
         {
             Graphics.CopyTexture(texture, 0, j - alreadyGeneratedMips, array, slice, j);
             if (j >= array.mipmapCount || texture.width == array.width && texture.height == array.height) continue;
