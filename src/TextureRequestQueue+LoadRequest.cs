@@ -1,10 +1,10 @@
 public partial class TextureRequestQueue
 {
-	/// <summary>
-	/// Holds one RequestTexture call's arguments while it waits in the queue.
-	/// </summary>
-	private class LoadRequest
-	{
+    /// <summary>
+    /// Holds one RequestTexture call's arguments while it waits in the queue.
+    /// </summary>
+    private class LoadRequest
+    {
         public string FilePath { get; set; } = null!;
         public bool IsPriority { get; set; }
         public bool IsLinear { get; set; }
